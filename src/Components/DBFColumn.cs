@@ -1,4 +1,4 @@
-using ALDELIN.CSVtoSHP.Forms.Header;
+using static ALDELIN.CSVtoSHP.Forms.Header;
 using System.Data;
 using System;
 using System.Windows.Forms;

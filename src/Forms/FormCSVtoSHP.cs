@@ -305,7 +305,7 @@ namespace ALDELIN.CSVtoSHP.Forms
 
                 DBFFieldInfo dbfInfo = new DBFFieldInfo();
                 dbfInfo.FieldName = col.ColumnName;
-                dbfInfo.FieldType = col.DBFFieldType;
+                dbfInfo.FieldType = (DBFFieldType)col.DBFFieldType;
 
                 // Text fields get the library's maximum text length. Other types keep the
                 // DBFFieldInfo defaults.

@@ -1,0 +1,152 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ALDELIN.CSVtoSHP.Forms;
+using NetTopologySuite.Features;
+using NetTopologySuite.Geometries;
+using Xunit;
+using static ALDELIN.CSVtoSHP.Forms.Header;
+
+namespace ALDELIN.CSVtoSHP.Tests
+{
+    public class FormCSVtoSHPTests
+    {
+        private static readonly string[] PointsCsv = { "X,Y,Name,Note", "1.5,2.5,alpha,a", "3,4,beta,b", "-5.25,6,gamma,c" };
+
+        [Fact]
+        public void Start_ShowsTheWindowWithExportDisabledUntilACsvIsRead()
+        {
+            MainWindow.Run(window =>
+            {
+                Assert.Equal("CSV to Shapefile", window.Form.Text);
+                Assert.False(window.Get<TextBox>("textBoxShapeFilePath").Enabled);
+                Assert.False(window.Get<Button>("buttonCreateShpFile").Enabled);
+                Assert.False(window.Get<Button>("buttonSaveAs").Enabled);
+            });
+        }
+
+        [Fact]
+        public void ReadCsv_TypedPath_AddsOneHeaderAndCoordinateChoicePerColumn()
+        {
+            MainWindow.Run(window =>
+            {
+                string csv = window.WriteCsv("X,Y,Name", "1,2,a");
+                window.ReadCsv(csv);
+
+                Assert.Equal(new[] { "X", "Y", "Name" }, window.Headers.Select(header => header.ColumnName));
+                Assert.Equal(new[] { "X", "Y", "Name" }, window.Get<ComboBox>("comboBoxXCoord").Items.Cast<string>());
+                Assert.Equal(new[] { "X", "Y", "Name" }, window.Get<ComboBox>("comboBoxYCoord").Items.Cast<string>());
+                Assert.Equal(Path.Combine(window.Folder, "shapefile.shp"), window.Get<TextBox>("textBoxShapeFilePath").Text);
+            });
+        }
+
+        [Fact]
+        public void ReadCsv_OpenDialog_ReadsTheChosenFile()
+        {
+            MainWindow.Run(window =>
+            {
+                string csv = window.WriteCsv("X,Y,Name", "1,2,a");
+                window.Get<TextBox>("textBoxCsvFilePath").Text = window.Folder;
+                window.ClickAndAnswerDialog("buttonBrowseShpFile", csv);
+
+                Assert.Equal(csv, window.Get<TextBox>("textBoxCsvFilePath").Text);
+                Assert.Equal(3, window.Headers.Length);
+                Assert.Equal(Path.Combine(window.Folder, "Shapefile.shp"), window.Get<TextBox>("textBoxShapeFilePath").Text);
+            });
+        }
+
+        [Fact]
+        public void Apply_BindsATypedTableOfTheImportedColumns()
+        {
+            MainWindow.Run(window =>
+            {
+                window.ReadCsv(window.WriteCsv(PointsCsv));
+                window.SetColumn(0, SupportedDBFFieldType.Double_Real);
+                window.SetColumn(3, SupportedDBFFieldType.Text_String, import: false);
+                window.Apply("X", "Y");
+
+                DataTable table = (DataTable)window.Get<DataGridView>("dataGridViewCsvTable").DataSource;
+                Assert.Equal(new[] { "X", "Y", "Name" }, table.Columns.Cast<DataColumn>().Select(column => column.ColumnName));
+                Assert.Equal(new[] { typeof(double), typeof(string), typeof(string) }, table.Columns.Cast<DataColumn>().Select(column => column.DataType));
+                Assert.Equal(new object[] { -5.25, "6", "gamma" }, table.Rows[2].ItemArray);
+                Assert.Equal(3, table.Rows.Count);
+                Assert.True(window.Get<Button>("buttonCreateShpFile").Enabled);
+            });
+        }
+
+        [Fact]
+        public void Apply_ReportsColumnErrorsAndKeepsExportDisabled()
+        {
+            MainWindow.Run(window =>
+            {
+                window.ReadCsv(window.WriteCsv(PointsCsv));
+                window.Apply("X", "X");
+                Assert.Equal("X-Coord and Y-Coord columns must be different", window.Messages[0]);
+                Assert.False(window.Get<Button>("buttonCreateShpFile").Enabled);
+
+                window.SetColumn(2, SupportedDBFFieldType.Double_Real);
+                window.Apply("X", "Y");
+                Assert.StartsWith("Selected data type and actual data don't match", window.Messages[0]);
+                Assert.False(window.Get<Button>("buttonCreateShpFile").Enabled);
+            });
+        }
+
+        [Fact]
+        public void Create_WritesAPointShapefileOfTheTable()
+        {
+            MainWindow.Run(window =>
+            {
+                window.ReadCsv(window.WriteCsv(PointsCsv));
+                window.SetColumn(0, SupportedDBFFieldType.Double_Real);
+                window.SetColumn(1, SupportedDBFFieldType.Double_Real);
+                window.Apply("X", "Y");
+                window.Click("buttonCreateShpFile");
+
+                string shp = Path.Combine(window.Folder, "shapefile.shp");
+                Assert.True(File.Exists(Path.ChangeExtension(shp, ".shx")));
+                Assert.True(File.Exists(Path.ChangeExtension(shp, ".dbf")));
+                Feature[] features = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(shp);
+                Assert.Equal(new[] { 1.5, 3, -5.25 }, features.Select(feature => ((Point)feature.Geometry).X));
+                Assert.Equal(new[] { 2.5, 4, 6 }, features.Select(feature => ((Point)feature.Geometry).Y));
+                Assert.Equal(new[] { "alpha", "beta", "gamma" }, features.Select(feature => (string)feature.Attributes["Name"]));
+                Assert.Equal("Successfully created a shapefile", window.Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void Create_ReportsABadFolderAndMissingCoordinates()
+        {
+            MainWindow.Run(window =>
+            {
+                window.ReadCsv(window.WriteCsv(PointsCsv));
+                window.Apply("X", "Y");
+                window.Get<TextBox>("textBoxShapeFilePath").Text = Path.Combine(window.Folder, "missing", "points.shp");
+                window.Click("buttonCreateShpFile");
+                Assert.Equal(new[] { "Invalid directory to create a shapefile" }, window.Messages);
+
+                window.SetColumn(0, SupportedDBFFieldType.Double_Real, import: false);
+                window.Apply("X", "Y");
+                window.Get<TextBox>("textBoxShapeFilePath").Text = Path.Combine(window.Folder, "points.shp");
+                window.Click("buttonCreateShpFile");
+                Assert.EndsWith("Hint: Check X and Y Coords", window.Messages[0]);
+                Assert.Equal("Failed to create a shapefile", window.Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void SaveAs_DialogSetsTheShapefilePath()
+        {
+            MainWindow.Run(window =>
+            {
+                window.ReadCsv(window.WriteCsv(PointsCsv));
+                window.Apply("X", "Y");
+                string shp = Path.Combine(window.Folder, "chosen.shp");
+                window.ClickAndAnswerDialog("buttonSaveAs", shp);
+
+                Assert.Equal(shp, window.Get<TextBox>("textBoxShapeFilePath").Text);
+            });
+        }
+    }
+}
