@@ -212,9 +212,9 @@ namespace ALDELIN.CSVtoSHP.Forms
                     if (header.ColumnName.Length > this.shapeFieldNameLength)
                         this.userNotification.Add("Characters in column name must not be greater than " + this.shapeFieldNameLength + ". Please check '" + header.ColumnName + "' column.", ALDELIN.CSVtoSHP.Support.UserNotification.UNImageKey.Warning, header);
 
-                    // The duplicate test uses ColumnName, but the column is added under
-                    // ColumnNameForShapefile.
-                    if (!this.csvTable.Columns.Contains(header.ColumnName))
+                    // The duplicate test uses ColumnNameForShapefile, the name the column is
+                    // added under.
+                    if (!this.csvTable.Columns.Contains(header.ColumnNameForShapefile))
                     {
                         DBFColumn column = new DBFColumn(header.ColumnNameForShapefile, header.DBFFieldType, header);
                         this.csvTable.Columns.Add(column);

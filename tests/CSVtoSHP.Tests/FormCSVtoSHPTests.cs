@@ -90,6 +90,12 @@ namespace ALDELIN.CSVtoSHP.Tests
                 window.Apply("X", "Y");
                 Assert.StartsWith("Selected data type and actual data don't match", window.Messages[0]);
                 Assert.False(window.Get<Button>("buttonCreateShpFile").Enabled);
+
+                // Two names alike in their first 10 characters are one name in a shapefile.
+                window.ReadCsv(window.WriteCsv("X,Y,Elevation_1,Elevation_2", "1,2,3,4"));
+                window.Apply("X", "Y");
+                Assert.Contains("No two columns can have same name. Rename 'Elevation_2' column.", window.Messages);
+                Assert.False(window.Get<Button>("buttonCreateShpFile").Enabled);
             });
         }
 
