@@ -150,10 +150,8 @@ namespace ALDELIN.CSVtoSHP.Support
 			if (source != null)
 			{
 				UNSourceControl = source;
-				// The flash runs through the control's own message queue. EndInvoke then waits
-				// until it is done.
-				IAsyncResult result = source.BeginInvoke(new InvokeDelegate(ChangeUIThread));
-				source.EndInvoke(result);
+				// The flash runs on the control's own thread, and Invoke returns when it is done.
+				source.Invoke(new InvokeDelegate(ChangeUIThread));
 			}
 		}
 
