@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -14,7 +13,6 @@ namespace ALDELIN.CSVtoSHP.Forms
         // A dBASE field name holds at most 10 characters.
         private const int shapefileColumnNameLength = 10;
 
-        private IContainer components;
         private CheckBox checkBoxImportThisColumn;
         private TextBox textBoxColumnName;
         private ComboBox comboBoxDBFFieldType;
@@ -72,18 +70,8 @@ namespace ALDELIN.CSVtoSHP.Forms
         #endregion
 
         #region Windows Form Designer generated code
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.checkBoxImportThisColumn = new CheckBox();
             this.textBoxColumnName = new TextBox();
             this.comboBoxDBFFieldType = new ComboBox();

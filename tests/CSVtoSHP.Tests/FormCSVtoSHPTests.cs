@@ -1,9 +1,7 @@
-using System;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ALDELIN.CSVtoSHP.Forms;
 using NetTopologySuite.Features;
 using NetTopologySuite.Geometries;
 using Xunit;
