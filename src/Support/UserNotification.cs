@@ -24,9 +24,9 @@ namespace ALDELIN.CSVtoSHP.Support
 		public void Clear()
 		{
 			Messages.Clear();
-			// ListView.Clear also drops the columns, not only the items. The three MessagesX
-			// counters are not reset here.
-			ListView.Clear();
+			// Only the items go; the columns stay.
+			ListView.Items.Clear();
+			MessagesWarning = MessagesError = MessagesInfo = 0;
 		}
 
 		public void Add(string message, UNImageKey imageKey, Control control = null)
@@ -163,6 +163,7 @@ namespace ALDELIN.CSVtoSHP.Support
 			for (int iCounter = 0; iCounter < 6; iCounter++)
 			{
 				UNSourceControl.Enabled = !UNSourceControl.Enabled;
+				UNSourceControl.Refresh();
 				Thread.Sleep(100);
 			}
 			UNSourceControl.Select();

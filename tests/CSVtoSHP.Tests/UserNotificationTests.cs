@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using ALDELIN.CSVtoSHP.Support;
 using Xunit;
 using static ALDELIN.CSVtoSHP.Forms.Header;
 
@@ -36,6 +37,21 @@ namespace ALDELIN.CSVtoSHP.Tests
                 DoubleClickMessage(window, 0);
                 Assert.Same(window.Headers[2], body.ActiveControl);
                 Assert.True(window.Headers[2].Enabled);
+            });
+        }
+
+        [Fact]
+        public void Clear_KeepsTheColumnsThatShowTheNextMessages()
+        {
+            MainWindow.Run(window =>
+            {
+                UserNotification notification = new UserNotification(window.Get<ListView>("listViewUserNotifications"));
+                notification.Add("first", UserNotification.UNImageKey.Info);
+                notification.Clear();
+                notification.Add("second", UserNotification.UNImageKey.Info);
+
+                Assert.Equal(3, window.Get<ListView>("listViewUserNotifications").Columns.Count);
+                Assert.Equal(new[] { "second" }, window.Messages);
             });
         }
     }
