@@ -239,9 +239,11 @@ namespace ALDELIN.CSVtoSHP.Forms
                 foreach (string[] strings in this.csvDataOriginal)
                 {
                     temp = 0;
+                    // Cells a short row lacks stay empty; fields past the header's width are dropped.
+                    Array.Clear(lineString, 0, lineString.Length);
                     for (int index = 0; index < strings.Length; index++)
                     {
-                        if (!indicesToDelete.Contains(index))
+                        if (!indicesToDelete.Contains(index) && temp < lineString.Length)
                         {
                             lineString[temp] = strings[index];
                             temp++;

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -71,6 +72,14 @@ namespace ALDELIN.CSVtoSHP.Tests
                 Assert.Equal(new object[] { -5.25, "6", "gamma" }, table.Rows[2].ItemArray);
                 Assert.Equal(3, table.Rows.Count);
                 Assert.True(window.Get<Button>("buttonCreateShpFile").Enabled);
+
+                // A longer row keeps its first fields; a shorter one leaves the rest empty.
+                window.ReadCsv(window.WriteCsv("X,Y,Name,Note", "1,2,alpha,a,extra", "3,4"));
+                window.SetColumn(3, SupportedDBFFieldType.Text_String, import: false);
+                window.Apply("X", "Y");
+                table = (DataTable)window.Get<DataGridView>("dataGridViewCsvTable").DataSource;
+                Assert.Equal(new object[] { "1", "2", "alpha" }, table.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "3", "4", DBNull.Value }, table.Rows[1].ItemArray);
             });
         }
 
