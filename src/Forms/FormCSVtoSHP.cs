@@ -137,8 +137,8 @@ namespace ALDELIN.CSVtoSHP.Forms
 
         /// <summary>
         /// Every line is split on plain commas, with no handling of quoted fields. Row 0 is taken
-        /// as the header row. Nothing is read on failure: csvData stays an empty list, so the
-        /// header block below is skipped.
+        /// as the header row. Nothing is read on failure: the earlier file's headers and data are
+        /// kept.
         /// </summary>
         private void ReadCsvData()
         {
@@ -164,6 +164,7 @@ namespace ALDELIN.CSVtoSHP.Forms
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                return;
             }
 
             //display csv header
@@ -172,6 +173,8 @@ namespace ALDELIN.CSVtoSHP.Forms
                 headers = csvData[0];
                 // Headers are added in CSV column order. LoadCsvData relies on a panel index being
                 // the CSV column index.
+                for (int index = this.flowLayoutPanelCsvHearderCollector.Controls.Count - 1; index >= 0; index--)
+                    this.flowLayoutPanelCsvHearderCollector.Controls[index].Dispose();
                 this.flowLayoutPanelCsvHearderCollector.Controls.Clear();
                 this.comboBoxXCoord.Items.Clear();
                 this.comboBoxYCoord.Items.Clear();

@@ -38,6 +38,18 @@ namespace ALDELIN.CSVtoSHP.Tests
                 Assert.Equal(new[] { "X", "Y", "Name" }, window.Get<ComboBox>("comboBoxXCoord").Items.Cast<string>());
                 Assert.Equal(new[] { "X", "Y", "Name" }, window.Get<ComboBox>("comboBoxYCoord").Items.Cast<string>());
                 Assert.Equal(Path.Combine(window.Folder, "shapefile.shp"), window.Get<TextBox>("textBoxShapeFilePath").Text);
+
+                // A file that can't be read leaves the earlier file's headers and data in place.
+                string locked = Path.Combine(window.Folder, "locked.csv");
+                File.WriteAllLines(locked, new[] { "A,B", "5,6" });
+                using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    window.Get<TextBox>("textBoxCsvFilePath").Text = locked;
+                    window.ClickAndAnswerDialog("buttonBrowseShpFile", null);
+                }
+                window.SetColumn(2, SupportedDBFFieldType.Text_String, import: false);
+                window.Apply("X", "Y");
+                Assert.Equal(new object[] { "1", "2" }, ((DataTable)window.Get<DataGridView>("dataGridViewCsvTable").DataSource).Rows[0].ItemArray);
             });
         }
 

@@ -98,8 +98,8 @@ namespace ALDELIN.CSVtoSHP.Tests
         }
 
         /// <summary>
-        /// Clicks the button that opens a file dialog and, once the dialog has been up for a
-        /// while, types the file name into it and presses its Open or Save button.
+        /// Clicks the button that opens a file dialog or message box and, once it has been up for
+        /// a while, types the file name (if any) into it and presses its Open, Save or OK button.
         /// </summary>
         public void ClickAndAnswerDialog(string buttonName, string fileName)
         {
@@ -110,8 +110,9 @@ namespace ALDELIN.CSVtoSHP.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != this.Form && form.Modal);
                 if (dialog == null || ++ticksShown < 3)
                     return;
-                dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-                dialog.Controls.OfType<Button>().Single(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+                if (fileName != null)
+                    dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                dialog.Controls.OfType<Button>().Single(button => button.Text == "Open" || button.Text == "Save" || button.Text == "OK").PerformClick();
             };
             timer.Start();
             this.Click(buttonName);
