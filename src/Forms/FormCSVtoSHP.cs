@@ -128,7 +128,7 @@ namespace ALDELIN.CSVtoSHP.Forms
         {
             bool show = (this.userNotification.MessagesError > 0 || this.userNotification.MessagesInfo > 0) ? true : false;
 
-            if (!show && this.userNotification.MessagesInfo > 0 && !hideOnWarningsOnly)
+            if (!show && this.userNotification.MessagesWarning > 0 && !hideOnWarningsOnly)
                 show = true;
 
             this.listViewUserNotifications.Visible = show;
@@ -473,9 +473,9 @@ namespace ALDELIN.CSVtoSHP.Forms
         private void buttonSaveAs_Click(object sender, EventArgs e)
         {
             SaveFileDialog sfd = new SaveFileDialog();
-            // Directory.GetParent throws on an empty path; this handler is enabled only after a
-            // CSV has been read.
-            sfd.InitialDirectory = Directory.GetParent(this.textBoxCsvFilePath.Text).FullName;
+            // The dialog starts in the folder of the CSV that was read; this handler is enabled
+            // only after a CSV has been read.
+            sfd.InitialDirectory = Directory.GetParent(this.csvFilePath).FullName;
             sfd.CheckPathExists = true;
             // No overwrite prompt here, because CreateDataFile is called with its overwrite
             // argument set to true.
@@ -494,7 +494,7 @@ namespace ALDELIN.CSVtoSHP.Forms
 
             // The target folder is checked first, so that a bad path gives a clear message instead
             // of failing inside the writer.
-            if (Directory.Exists(Directory.GetParent(this.textBoxShapeFilePath.Text).FullName))
+            if (!string.IsNullOrWhiteSpace(this.textBoxShapeFilePath.Text) && Directory.Exists(Directory.GetParent(this.textBoxShapeFilePath.Text)?.FullName))
             {
                 try
                 {

@@ -146,10 +146,13 @@ namespace ALDELIN.CSVtoSHP.Tests
             MainWindow.Run(window =>
             {
                 window.ReadCsv(window.WriteCsv(PointsCsv));
-                window.Apply("X", "Y");
-                window.Get<TextBox>("textBoxShapeFilePath").Text = Path.Combine(window.Folder, "missing", "points.shp");
-                window.Click("buttonCreateShpFile");
-                Assert.Equal(new[] { "Invalid directory to create a shapefile" }, window.Messages);
+                foreach (string path in new[] { Path.Combine(window.Folder, "missing", "points.shp"), "", Path.GetPathRoot(window.Folder) })
+                {
+                    window.Apply("X", "Y");
+                    window.Get<TextBox>("textBoxShapeFilePath").Text = path;
+                    window.Click("buttonCreateShpFile");
+                    Assert.Equal(new[] { "Invalid directory to create a shapefile" }, window.Messages);
+                }
 
                 window.SetColumn(0, SupportedDBFFieldType.Double_Real, import: false);
                 window.Apply("X", "Y");
