@@ -121,8 +121,8 @@ namespace ALDELIN.CSVtoSHP.Forms
 
         /// <summary>
         /// The list is shown when there are errors or info messages; warnings alone leave it
-        /// hidden. Export controls are enabled only when there are no errors, so a single error
-        /// blocks export.
+        /// hidden unless hideOnWarningsOnly is false. Export controls are enabled only when
+        /// there are no errors, so a single error blocks export.
         /// </summary>
         private void ShowUserNotifications(bool hideOnWarningsOnly = true)
         {
