@@ -30,7 +30,7 @@ namespace ALDELIN.CSVtoSHP.Forms
         private Button buttonCreateShpFile;
         private TextBox textBoxCsvFilePath;
         private TextBox textBoxShapeFilePath;
-        private FlowLayoutPanel flowLayoutPanelCsvHearderCollector;
+        private FlowLayoutPanel flowLayoutPanelCsvHeaderCollector;
         private ToolTip toolTip1;
         private SplitContainer splitContainerBody;
         private DataGridView dataGridViewCsvTable;
@@ -57,7 +57,7 @@ namespace ALDELIN.CSVtoSHP.Forms
         }
 
 
-        #region Form Intialization
+        #region Form Initialization
         private void InitializeVisually()
         {
             //assign images
@@ -173,15 +173,15 @@ namespace ALDELIN.CSVtoSHP.Forms
                 headers = csvData[0];
                 // Headers are added in CSV column order. LoadCsvData relies on a panel index being
                 // the CSV column index.
-                for (int index = this.flowLayoutPanelCsvHearderCollector.Controls.Count - 1; index >= 0; index--)
-                    this.flowLayoutPanelCsvHearderCollector.Controls[index].Dispose();
-                this.flowLayoutPanelCsvHearderCollector.Controls.Clear();
+                for (int index = this.flowLayoutPanelCsvHeaderCollector.Controls.Count - 1; index >= 0; index--)
+                    this.flowLayoutPanelCsvHeaderCollector.Controls[index].Dispose();
+                this.flowLayoutPanelCsvHeaderCollector.Controls.Clear();
                 this.comboBoxXCoord.Items.Clear();
                 this.comboBoxYCoord.Items.Clear();
                 foreach (string headerName in headers)
                 {
                     header = new Header(headerName);
-                    this.flowLayoutPanelCsvHearderCollector.Controls.Add(header);
+                    this.flowLayoutPanelCsvHeaderCollector.Controls.Add(header);
                     this.comboBoxXCoord.Items.Add(headerName);
                     this.comboBoxYCoord.Items.Add(headerName);
                 }
@@ -207,9 +207,9 @@ namespace ALDELIN.CSVtoSHP.Forms
 
             // indicesToDelete collects the panel indices of unchecked headers. These equal CSV
             // column indices because of the order used in ReadCsvData.
-            for (int index = 0; index < this.flowLayoutPanelCsvHearderCollector.Controls.Count; index++)
+            for (int index = 0; index < this.flowLayoutPanelCsvHeaderCollector.Controls.Count; index++)
             {
-                Header header = (Header)this.flowLayoutPanelCsvHearderCollector.Controls[index];
+                Header header = (Header)this.flowLayoutPanelCsvHeaderCollector.Controls[index];
                 if (header.ImportThisColumn == true)
                 {
                     if (header.ColumnName.Length > this.shapeFieldNameLength)
@@ -533,7 +533,7 @@ namespace ALDELIN.CSVtoSHP.Forms
             this.buttonCreateShpFile = new Button();
             this.textBoxCsvFilePath = new TextBox();
             this.textBoxShapeFilePath = new TextBox();
-            this.flowLayoutPanelCsvHearderCollector = new FlowLayoutPanel();
+            this.flowLayoutPanelCsvHeaderCollector = new FlowLayoutPanel();
             this.toolTip1 = new ToolTip(this.components);
             this.splitContainerBody = new SplitContainer();
             this.panelApply = new Panel();
@@ -591,16 +591,16 @@ namespace ALDELIN.CSVtoSHP.Forms
             this.textBoxShapeFilePath.Size = new Size(507, 20);
             this.textBoxShapeFilePath.TabIndex = 5;
             // 
-            // flowLayoutPanelCsvHearderCollector
+            // flowLayoutPanelCsvHeaderCollector
             // 
-            this.flowLayoutPanelCsvHearderCollector.AutoScroll = true;
-            this.flowLayoutPanelCsvHearderCollector.BackColor = SystemColors.Control;
-            this.flowLayoutPanelCsvHearderCollector.Dock = DockStyle.Fill;
-            this.flowLayoutPanelCsvHearderCollector.Location = new Point(0, 0);
-            this.flowLayoutPanelCsvHearderCollector.Margin = new Padding(0);
-            this.flowLayoutPanelCsvHearderCollector.Name = "flowLayoutPanelCsvHearderCollector";
-            this.flowLayoutPanelCsvHearderCollector.Size = new Size(569, 167);
-            this.flowLayoutPanelCsvHearderCollector.TabIndex = 6;
+            this.flowLayoutPanelCsvHeaderCollector.AutoScroll = true;
+            this.flowLayoutPanelCsvHeaderCollector.BackColor = SystemColors.Control;
+            this.flowLayoutPanelCsvHeaderCollector.Dock = DockStyle.Fill;
+            this.flowLayoutPanelCsvHeaderCollector.Location = new Point(0, 0);
+            this.flowLayoutPanelCsvHeaderCollector.Margin = new Padding(0);
+            this.flowLayoutPanelCsvHeaderCollector.Name = "flowLayoutPanelCsvHeaderCollector";
+            this.flowLayoutPanelCsvHeaderCollector.Size = new Size(569, 167);
+            this.flowLayoutPanelCsvHeaderCollector.TabIndex = 6;
             // 
             // toolTip1
             // 
@@ -614,7 +614,7 @@ namespace ALDELIN.CSVtoSHP.Forms
             this.splitContainerBody.Location = new Point(12, 46);
             this.splitContainerBody.Name = "splitContainerBody";
             this.splitContainerBody.Orientation = Orientation.Horizontal;
-            this.splitContainerBody.Panel1.Controls.Add(this.flowLayoutPanelCsvHearderCollector);
+            this.splitContainerBody.Panel1.Controls.Add(this.flowLayoutPanelCsvHeaderCollector);
             this.splitContainerBody.Panel1.Controls.Add(this.panelApply);
             this.splitContainerBody.Panel2.Controls.Add(this.listViewUserNotifications);
             this.splitContainerBody.Panel2.Controls.Add(this.dataGridViewCsvTable);

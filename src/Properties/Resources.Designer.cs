@@ -83,9 +83,9 @@ namespace ALDELIN.CSVtoSHP.Properties {
             }
         }
 
-        internal static System.Drawing.Icon UsreNotificationInfo {
+        internal static System.Drawing.Icon UserNotificationInfo {
             get {
-                object obj = ResourceManager.GetObject("UsreNotificationInfo", resourceCulture);
+                object obj = ResourceManager.GetObject("UserNotificationInfo", resourceCulture);
                 return ((System.Drawing.Icon)(obj));
             }
         }

@@ -95,7 +95,7 @@ namespace ALDELIN.CSVtoSHP.Support
 			// The image keys are the enum names, which match the ImageKey set in Add.
 			ListView.SmallImageList.Images.Add(UNImageKey.Error.ToString(), Properties.Resources.UserNotificationError);
 			ListView.SmallImageList.Images.Add(UNImageKey.Warning.ToString(), Properties.Resources.WarningAll);
-			ListView.SmallImageList.Images.Add(UNImageKey.Info.ToString(), Properties.Resources.UsreNotificationInfo);
+			ListView.SmallImageList.Images.Add(UNImageKey.Info.ToString(), Properties.Resources.UserNotificationInfo);
 		}
 
 		private void AddColumns()

@@ -29,7 +29,7 @@ namespace ALDELIN.CSVtoSHP.Tests
 
         public Header[] Headers
         {
-            get { return this.Get<FlowLayoutPanel>("flowLayoutPanelCsvHearderCollector").Controls.Cast<Header>().ToArray(); }
+            get { return this.Get<FlowLayoutPanel>("flowLayoutPanelCsvHeaderCollector").Controls.Cast<Header>().ToArray(); }
         }
 
         public string[] Messages
