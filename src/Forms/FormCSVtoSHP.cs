@@ -26,7 +26,7 @@ namespace ALDELIN.CSVtoSHP.Forms
         DataTable csvTable;
 
         private IContainer components;
-        private Button buttonBrowseShpFile;
+        private Button buttonBrowseCsvFile;
         private Button buttonCreateShpFile;
         private TextBox textBoxCsvFilePath;
         private TextBox textBoxShapeFilePath;
@@ -61,7 +61,7 @@ namespace ALDELIN.CSVtoSHP.Forms
         private void InitializeVisually()
         {
             //assign images
-            this.buttonBrowseShpFile.Image = ALDELIN.CSVtoSHP.Properties.Resources.Folder.ToBitmap();
+            this.buttonBrowseCsvFile.Image = ALDELIN.CSVtoSHP.Properties.Resources.Folder.ToBitmap();
             this.buttonSaveAs.Image = ALDELIN.CSVtoSHP.Properties.Resources.ShapeOpen.ToBitmap();
             this.buttonApply.Image = ALDELIN.CSVtoSHP.Properties.Resources.Done.ToBitmap();
             this.buttonCreateShpFile.Image = ALDELIN.CSVtoSHP.Properties.Resources.ShapeImport.ToBitmap();
@@ -81,7 +81,7 @@ namespace ALDELIN.CSVtoSHP.Forms
 
         private void InitializeEvents()
         {
-            this.buttonBrowseShpFile.Click += new EventHandler(buttonBrowseShpFile_Click);
+            this.buttonBrowseCsvFile.Click += new EventHandler(buttonBrowseCsvFile_Click);
             this.buttonApply.Click += new EventHandler(buttonApply_Click);
             this.buttonSaveAs.Click += new EventHandler(buttonSaveAs_Click);
             this.buttonCreateShpFile.Click += new EventHandler(buttonCreateShpFile_Click);
@@ -238,18 +238,18 @@ namespace ALDELIN.CSVtoSHP.Forms
                 // The width comes from the header row. Example: 5 columns with 2 unchecked gives 3
                 // kept values per row.
                 string[] lineString = new string[this.csvDataOriginal[0].Length - indicesToDelete.Count];
-                int temp = 0;
+                int lineStringIndex = 0;
                 foreach (string[] strings in this.csvDataOriginal)
                 {
-                    temp = 0;
+                    lineStringIndex = 0;
                     // Cells a short row lacks stay empty; fields past the header's width are dropped.
                     Array.Clear(lineString, 0, lineString.Length);
                     for (int index = 0; index < strings.Length; index++)
                     {
-                        if (!indicesToDelete.Contains(index) && temp < lineString.Length)
+                        if (!indicesToDelete.Contains(index) && lineStringIndex < lineString.Length)
                         {
-                            lineString[temp] = strings[index];
-                            temp++;
+                            lineString[lineStringIndex] = strings[index];
+                            lineStringIndex++;
                         }
                     }
                     // lineString is one buffer reused for every row, so each row must be cloned or
@@ -419,7 +419,7 @@ namespace ALDELIN.CSVtoSHP.Forms
 
         #region Event Handlers
         //Select CSV file
-        private void buttonBrowseShpFile_Click(object sender, EventArgs e)
+        private void buttonBrowseCsvFile_Click(object sender, EventArgs e)
         {
             string initialDirectory = string.Empty;
             this.listViewUserNotifications.Items.Clear();
@@ -529,7 +529,7 @@ namespace ALDELIN.CSVtoSHP.Forms
             DataGridViewCellStyle defaultCellStyle = new DataGridViewCellStyle();
             DataGridViewCellStyle rowHeadersCellStyle = new DataGridViewCellStyle();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormCSVtoSHP));
-            this.buttonBrowseShpFile = new Button();
+            this.buttonBrowseCsvFile = new Button();
             this.buttonCreateShpFile = new Button();
             this.textBoxCsvFilePath = new TextBox();
             this.textBoxShapeFilePath = new TextBox();
@@ -553,16 +553,16 @@ namespace ALDELIN.CSVtoSHP.Forms
             ((ISupportInitialize)(this.dataGridViewCsvTable)).BeginInit();
             this.SuspendLayout();
             // 
-            // buttonBrowseShpFile
+            // buttonBrowseCsvFile
             // 
-            this.buttonBrowseShpFile.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.buttonBrowseShpFile.ImageAlign = ContentAlignment.MiddleLeft;
-            this.buttonBrowseShpFile.Location = new Point(556, 15);
-            this.buttonBrowseShpFile.Name = "buttonBrowseShpFile";
-            this.buttonBrowseShpFile.Size = new Size(25, 25);
-            this.buttonBrowseShpFile.TabIndex = 1;
-            this.buttonBrowseShpFile.TextAlign = ContentAlignment.MiddleRight;
-            this.buttonBrowseShpFile.UseVisualStyleBackColor = true;
+            this.buttonBrowseCsvFile.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.buttonBrowseCsvFile.ImageAlign = ContentAlignment.MiddleLeft;
+            this.buttonBrowseCsvFile.Location = new Point(556, 15);
+            this.buttonBrowseCsvFile.Name = "buttonBrowseCsvFile";
+            this.buttonBrowseCsvFile.Size = new Size(25, 25);
+            this.buttonBrowseCsvFile.TabIndex = 1;
+            this.buttonBrowseCsvFile.TextAlign = ContentAlignment.MiddleRight;
+            this.buttonBrowseCsvFile.UseVisualStyleBackColor = true;
             // 
             // buttonCreateShpFile
             // 
@@ -759,7 +759,7 @@ namespace ALDELIN.CSVtoSHP.Forms
             this.Controls.Add(this.textBoxShapeFilePath);
             this.Controls.Add(this.textBoxCsvFilePath);
             this.Controls.Add(this.buttonCreateShpFile);
-            this.Controls.Add(this.buttonBrowseShpFile);
+            this.Controls.Add(this.buttonBrowseCsvFile);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FormCSVtoSHP";
             this.StartPosition = FormStartPosition.CenterScreen;

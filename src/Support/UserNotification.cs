@@ -151,11 +151,11 @@ namespace ALDELIN.CSVtoSHP.Support
 			{
 				UNSourceControl = source;
 				// The flash runs on the control's own thread, and Invoke returns when it is done.
-				source.Invoke(new InvokeDelegate(ChangeUIThread));
+				source.Invoke(new InvokeDelegate(FlashSourceControl));
 			}
 		}
 
-		private void ChangeUIThread()
+		private void FlashSourceControl()
 		{
 			// Six toggles of Enabled, 100 ms apart, make three blinks in 0.6 s. An even count
 			// leaves Enabled as it was before the loop. This runs on the UI thread, so the form

@@ -45,7 +45,7 @@ namespace ALDELIN.CSVtoSHP.Tests
                 using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
                 {
                     window.Get<TextBox>("textBoxCsvFilePath").Text = locked;
-                    window.ClickAndAnswerDialog("buttonBrowseShpFile", null);
+                    window.ClickAndAnswerDialog("buttonBrowseCsvFile", null);
                 }
                 window.SetColumn(2, SupportedDBFFieldType.Text_String, import: false);
                 window.Apply("X", "Y");
@@ -60,7 +60,7 @@ namespace ALDELIN.CSVtoSHP.Tests
             {
                 string csv = window.WriteCsv("X,Y,Name", "1,2,a");
                 window.Get<TextBox>("textBoxCsvFilePath").Text = window.Folder;
-                window.ClickAndAnswerDialog("buttonBrowseShpFile", csv);
+                window.ClickAndAnswerDialog("buttonBrowseCsvFile", csv);
 
                 Assert.Equal(csv, window.Get<TextBox>("textBoxCsvFilePath").Text);
                 Assert.Equal(3, window.Headers.Length);

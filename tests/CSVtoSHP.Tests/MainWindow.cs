@@ -80,7 +80,7 @@ namespace ALDELIN.CSVtoSHP.Tests
         public void ReadCsv(string path)
         {
             this.Get<TextBox>("textBoxCsvFilePath").Text = path;
-            this.Click("buttonBrowseShpFile");
+            this.Click("buttonBrowseCsvFile");
         }
 
         public void SetColumn(int index, Header.SupportedDBFFieldType type, bool import = true)
