@@ -126,7 +126,7 @@ namespace ALDELIN.CSVtoSHP.Forms
         /// </summary>
         private void ShowUserNotifications(bool hideOnWarningsOnly = true)
         {
-            bool show = (this.userNotification.MessagesError > 0 || this.userNotification.MessagesInfo > 0) ? true : false;
+            bool show = this.userNotification.MessagesError > 0 || this.userNotification.MessagesInfo > 0;
 
             if (!show && this.userNotification.MessagesWarning > 0 && !hideOnWarningsOnly)
                 show = true;
@@ -388,9 +388,7 @@ namespace ALDELIN.CSVtoSHP.Forms
 
         private bool WriteGeometryField(ShapefileDataSourceWriter writer, GeometryPoint geometryPoint)
         {
-			bool success = writer.WritePointGeometry(geometryPoint);
-
-            return success;
+            return writer.WritePointGeometry(geometryPoint);
         }
 
         private bool WriteValueToShapefile(ShapefileDataSourceWriter writer, string fieldName, Object value)
